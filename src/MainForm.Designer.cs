@@ -494,6 +494,7 @@ namespace OpenWarfare
             this.c_exitToolStripMenuItem.Name = "c_exitToolStripMenuItem";
             this.c_exitToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
             this.c_exitToolStripMenuItem.Text = "Exit";
+            this.c_exitToolStripMenuItem.Click += new System.EventHandler(this.c_exitToolStripMenuItem_Click);
             // 
             // c_AbouttoolStripMenu
             // 

@@ -66,7 +66,7 @@ namespace OpenWarfare
             this.InitializeComponent();
             this.m_Str_Workingpath = Directory.GetCurrentDirectory();
             
-            this.m_str_filename = this.m_Str_Workingpath + @"\Mods\openwarfare\configs\server\mapcontrol.cfg";
+            this.m_str_filename = Path.Combine(this.m_Str_Workingpath, "Mods", "openwarfare", "configs", "server", "mapcontrol.cfg");
             this.m_int_pos_RotationString = 0;
             this.m_StrArray_configFile = new List<string>();
             this.c_MainTabControl.SelectedIndex = 0;
@@ -88,7 +88,7 @@ namespace OpenWarfare
             }
             try
             {
-                string str_dir = m_Str_Workingpath + @"\usermaps";
+                string str_dir = Path.Combine(m_Str_Workingpath, "usermaps");
                 c_list_maps.Items.Clear();
                 c_bwMaps.RunWorkerAsync(str_dir);
                 if (!File.Exists(m_str_filename))
@@ -302,24 +302,24 @@ namespace OpenWarfare
                                 case "gameplay":
                                     newControl = m_tab_gameplay;
                                     newPage.Controls.Add(m_tab_gameplay);
-                                    m_tab_gameplay.TabPages.Add(item, filename.Substring(filename.LastIndexOf(@"\") + 1), item);
+                                    m_tab_gameplay.TabPages.Add(item, Path.GetFileName(filename), item);
                                     break;
                                 case "gametypes":
                                     newControl = m_tab_gametypes;
                                     newPage.Controls.Add(m_tab_gametypes);
-                                    m_tab_gametypes.TabPages.Add(item, filename.Substring(filename.LastIndexOf(@"\") + 1), item);
-                                    m_gametypes.Add((filename.Substring(filename.LastIndexOf(@"\") + 1, filename.LastIndexOf(".") - (filename.LastIndexOf(@"\") + 1))));
+                                    m_tab_gametypes.TabPages.Add(item, Path.GetFileName(filename), item);
+                                    m_gametypes.Add(Path.GetFileNameWithoutExtension(filename));
                                     SetGametype = true;
                                     break;
                                 case "mover":
                                     newControl = m_tab_mover;
                                     newPage.Controls.Add(m_tab_mover);
-                                    m_tab_mover.TabPages.Add(item, filename.Substring(filename.LastIndexOf(@"\") + 1), item);
+                                    m_tab_mover.TabPages.Add(item, Path.GetFileName(filename), item);
                                     break;
                                 case "server":
                                     newControl = m_tab_server;
                                     newPage.Controls.Add(m_tab_server);
-                                    m_tab_server.TabPages.Add(item, filename.Substring(filename.LastIndexOf(@"\") + 1), item);
+                                    m_tab_server.TabPages.Add(item, Path.GetFileName(filename), item);
                                     break;
                             }
                             break;
@@ -329,7 +329,7 @@ namespace OpenWarfare
 
                     if (!filename.Contains("config"))
                     {
-                        c_MainTabControl.TabPages.Add("openwarfare", filename.Substring(filename.LastIndexOf(@"\") + 1), "openwarfare");
+                        c_MainTabControl.TabPages.Add("openwarfare", Path.GetFileName(filename), "openwarfare");
                         newPage = c_MainTabControl.TabPages[c_MainTabControl.TabPages.Count - 1];
                         newControl = c_MainTabControl;
                     }
@@ -429,7 +429,7 @@ namespace OpenWarfare
         private void saveTab(TabPage currentTab)
         {
             string path;
-            int index = Array.FindIndex<string>(m_mainDir, x => x.Contains(currentTab.ImageKey + "\\" + currentTab.Text));
+            int index = Array.FindIndex<string>(m_mainDir, x => x.Contains(currentTab.ImageKey + Path.DirectorySeparatorChar + currentTab.Text));
             if (index > -1)
             {
                 path = m_mainDir[index];
@@ -474,6 +474,7 @@ namespace OpenWarfare
                 {
                     return true;
                 }
+                i_controlIndex = 0;
             }
             return false;
         }
@@ -546,7 +547,7 @@ namespace OpenWarfare
                 m_tab_mover.Controls.Clear();
                 m_gametypes.Clear();
 
-                this.scanDir(Directory.GetCurrentDirectory() + @"\Mods\openwarfare\");
+                this.scanDir(Path.Combine(Directory.GetCurrentDirectory(), "Mods", "openwarfare"));
 
 
                 c_chk_GamelistView.Items.Clear();
@@ -610,8 +611,7 @@ namespace OpenWarfare
                     string[] str_maps = Directory.GetDirectories(str_dir);
                     foreach (string map in str_maps)
                     {
-                        int nIndex = map.LastIndexOf(@"\") + 1;
-                        string result = map.Substring(nIndex);
+                        string result = Path.GetFileName(map);
                         if (result.StartsWith("mp_"))
                         {
                             AddMaptoList(result);
@@ -633,7 +633,7 @@ namespace OpenWarfare
             if (this.c_lblTotalMaps.InvokeRequired)
             {
                 UpdatelblMapCounterDelegate d = new UpdatelblMapCounterDelegate(updatelblMapcounter);
-                this.Invoke(d, new object[] { counter });
+                this.c_lblTotalMaps.Invoke(d, new object[] { counter });
             }
             else
             {
@@ -740,7 +740,7 @@ namespace OpenWarfare
         {
             if (c_txt_MapRotation.Text.Length > 0)
             {
-                string[] tempArray = c_txt_MapRotation.Text.Split(' ');
+                string[] tempArray = c_txt_MapRotation.Text.Split(' ', '"');
                 foreach (string item in tempArray)
                 {
                     if (item != string.Empty)
@@ -771,7 +771,7 @@ namespace OpenWarfare
             if (this.c_list_maps.InvokeRequired)
             {
                 UpdateMapDelegate d = new UpdateMapDelegate(AddMaptoList);
-                this.Invoke(d, new object[] { map });
+                this.c_list_maps.Invoke(d, new object[] { map });
             }
             else
             {
@@ -803,7 +803,7 @@ namespace OpenWarfare
             if (this.c_lblSelected.InvokeRequired)
             {
                 UpdatelblSelectedMapDelegate d = new UpdatelblSelectedMapDelegate(updatelblSelectedMap);
-                this.Invoke(d, new object[] { counter });
+                this.c_lblSelected.Invoke(d, new object[] { counter });
             }
             else
             {
@@ -862,7 +862,7 @@ namespace OpenWarfare
             if (this.c_cmb_interfaces.InvokeRequired)
             {
                 loadcmbIntDelegate d = new loadcmbIntDelegate(loadcmbInt);
-                this.Invoke(d, new object[] { });
+                this.c_cmb_interfaces.Invoke(d, new object[] { });
             }
             else
             {
@@ -1042,6 +1042,11 @@ namespace OpenWarfare
         private void c_txt_search_Click(object sender, EventArgs e)
         {
             c_txt_search.SelectAll();
+        }
+
+        private void c_exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void c_AbouttoolStripMenu_Click(object sender, EventArgs e)

@@ -1,0 +1,16 @@
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace OpenWarfare
+{
+    public partial class AboutBox : Form
+    {
+        public AboutBox()
+        {
+            this.InitializeComponent();
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            this.c_lbl_product.Text = ((AssemblyProductAttribute)assembly.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product;
+            this.c_lbl_version.Text = "Version " + assembly.GetName().Version.ToString();
+        }
+    }
+}

@@ -1,0 +1,1 @@
+start hfs.exe -c port=8080

@@ -14,8 +14,7 @@ namespace OpenWarfare.Tests
 
         private static TabPage subTab(Game g, string category, string file)
         {
-            TabControl main = g.Get<TabControl>("c_MainTabControl");
-            return ((TabControl)main.TabPages[category].Controls[0]).TabPages.Cast<TabPage>().Single(p => p.Text == file);
+            return g.Category(category).TabPages.Cast<TabPage>().Single(p => p.Text == file);
         }
 
         [Fact]
@@ -87,7 +86,7 @@ namespace OpenWarfare.Tests
                 g.Menu("c_reloadToolStripMenuItem").PerformClick();
                 TabControl main = g.Get<TabControl>("c_MainTabControl");
                 Assert.Equal(7, main.TabPages.Count);
-                Assert.Equal(2, ((TabControl)main.TabPages["gameplay"].Controls[0]).TabPages.Count);
+                Assert.Equal(2, g.Category("gameplay").TabPages.Count);
                 Assert.Equal(2, g.Get<ListView>("c_chk_GamelistView").Items.Count);
                 line(subTab(g, "mover", "movers.cfg"), "set scr_mover_speed");
             }

@@ -57,6 +57,12 @@ namespace OpenWarfare.Tests
             return (T)Form.Controls.Find(name, true).Single();
         }
 
+        // The sub-tabs of a category's main tab, such as "gameplay".
+        public TabControl Category(string name)
+        {
+            return (TabControl)Get<TabControl>("c_MainTabControl").TabPages[name].Controls[0];
+        }
+
         public ToolStripItem Menu(string name)
         {
             ToolStripMenuItem editor = (ToolStripMenuItem)Form.MainMenuStrip.Items["c_EditorToolStripMenuItem"];

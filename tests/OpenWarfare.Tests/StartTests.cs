@@ -15,7 +15,7 @@ namespace OpenWarfare.Tests
                 Assert.Equal(new[] { "Local Server", "Maps", "gameplay", "gametypes", "mover", "ow.cfg", "server" },
                     main.TabPages.Cast<TabPage>().Select(p => p.Text).OrderBy(t => t, System.StringComparer.Ordinal));
                 Assert.Equal("openwarfare", main.TabPages.Cast<TabPage>().Single(p => p.Text == "ow.cfg").Name);
-                string[] sub(string category) => ((TabControl)main.TabPages[category].Controls[0]).TabPages.Cast<TabPage>().Select(p => p.Text).OrderBy(t => t).ToArray();
+                string[] sub(string category) => g.Category(category).TabPages.Cast<TabPage>().Select(p => p.Text).OrderBy(t => t).ToArray();
                 Assert.Equal(new[] { "hud.cfg", "weapons.cfg" }, sub("gameplay"));
                 Assert.Equal(new[] { "deathmatch.cfg", "teamdeathmatch.cfg" }, sub("gametypes"));
                 Assert.Equal(new[] { "movers.cfg" }, sub("mover"));

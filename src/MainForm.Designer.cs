@@ -453,6 +453,7 @@ namespace OpenWarfare
             // c_bwMaps
             // 
             this.c_bwMaps.DoWork += new System.ComponentModel.DoWorkEventHandler(this.c_bwMaps_DoWork);
+            this.c_bwMaps.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.c_bwMaps_RunWorkerCompleted);
             // 
             // c_MainMenuStrip
             // 

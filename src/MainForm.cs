@@ -93,7 +93,7 @@ namespace OpenWarfare
                 c_bwMaps.RunWorkerAsync(str_dir);
                 if (!File.Exists(m_str_filename))
                 {
-                    throw new Exception("File doesn't exist " + m_str_filename);
+                    Console.WriteLine("File doesn't exist " + m_str_filename);
                 }
                 writeConfigtoTxtb(m_str_filename);
                 reload_configuration();
@@ -156,6 +156,7 @@ namespace OpenWarfare
                     procInfo.Arguments = "/C " + item;
                     proc.StartInfo = procInfo;
                     proc.Start();
+                    proc.Dispose();
                     Thread.Sleep(500);
                 }
             }
@@ -338,7 +339,8 @@ namespace OpenWarfare
                         newPage = newControl.TabPages[newControl.TabPages.Count - 1];
                     }
                     newPage.AutoScroll = true;
-                    newControl.Size = new Size(c_MainTabControl.Size.Width - 5, c_MainTabControl.Size.Height - 25);
+                    if (newControl != c_MainTabControl) newControl.Size = new Size(c_MainTabControl.Size.Width - 5, c_MainTabControl.Size.Height - 25);
+                    newControl.SelectedIndexChanged -= setFocusToPage;
                     newControl.SelectedIndexChanged += setFocusToPage;
                     newControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
@@ -353,47 +355,44 @@ namespace OpenWarfare
                             string line;
                             while ((line = sr.ReadLine()) != null)
                             {
-                                if (string.Empty != line)
+                                if ((line.StartsWith("set") || line.StartsWith(@"// set") || line.StartsWith(@"//set")) && line.IndexOf('"', 0) >= 0)
                                 {
-                                    if (line.StartsWith("set") || line.StartsWith(@"// set") || line.StartsWith(@"//set"))
+                                    int index = 1;
+                                    if (line.StartsWith(@"// set"))
                                     {
-                                        int index = 1;
-                                        if (line.StartsWith(@"// set"))
-                                        {
-                                            index++;
-                                        }
-                                        int valueIndex = line.IndexOf('"', 0);
-                                        if (valueIndex >= 0)
-                                        {
-                                            if (SetGametype && bFirstLine)
-                                            {
-                                                int lastUnderIndex = line.IndexOf("_");
-                                                int strLen = line.Substring(lastUnderIndex + 1).IndexOf("_");
-                                                string gamename = line.Substring(line.IndexOf("_") + 1, strLen);
-                                                m_gametypes[m_gametypes.Count - 1] = gamename + " - " + m_gametypes[m_gametypes.Count - 1];
-                                            }
-                                            TextBox new_txtb = new TextBox();
-                                            new_txtb.BorderStyle = BorderStyle.None; new_txtb.ReadOnly = false;
-                                            new_txtb.Text = line; new_txtb.Location = new Point(varX, varY);
-                                            Size size = TextRenderer.MeasureText(new_txtb.Text, new_txtb.Font);
-                                            new_txtb.Width = size.Width;
-                                            newPage.Controls.Add(new_txtb);
-                                            varY = varY + 22;
-                                            bFirstLine = false;
-                                        }
+                                        index++;
                                     }
-                                    else
+                                    int valueIndex = line.IndexOf('"', 0);
+                                    if (valueIndex >= 0)
                                     {
-                                        RichTextBox lable = new RichTextBox();
-                                        lable.ScrollBars = RichTextBoxScrollBars.None;
-                                        lable.BorderStyle = BorderStyle.None; lable.Font = new Font("Tahoma", 8, FontStyle.Regular);
-                                        lable.Enabled = false; lable.Text = line; lable.Height = 16;
-                                        Size size = TextRenderer.MeasureText(lable.Text, lable.Font);
-                                        lable.Width = size.Width;
-                                        lable.Location = new Point(varX, varY);
-                                        newPage.Controls.Add(lable);
-                                        varY = varY + 16;
+                                        if (SetGametype && bFirstLine)
+                                        {
+                                            int lastUnderIndex = line.IndexOf("_");
+                                            int strLen = line.Substring(lastUnderIndex + 1).IndexOf("_");
+                                            string gamename = line.Substring(line.IndexOf("_") + 1, strLen);
+                                            m_gametypes[m_gametypes.Count - 1] = gamename + " - " + m_gametypes[m_gametypes.Count - 1];
+                                        }
+                                        TextBox new_txtb = new TextBox();
+                                        new_txtb.BorderStyle = BorderStyle.None; new_txtb.ReadOnly = false;
+                                        new_txtb.Text = line; new_txtb.Location = new Point(varX, varY);
+                                        Size size = TextRenderer.MeasureText(new_txtb.Text, new_txtb.Font);
+                                        new_txtb.Width = size.Width;
+                                        newPage.Controls.Add(new_txtb);
+                                        varY = varY + 22;
+                                        bFirstLine = false;
                                     }
+                                }
+                                else
+                                {
+                                    RichTextBox lable = new RichTextBox();
+                                    lable.ScrollBars = RichTextBoxScrollBars.None;
+                                    lable.BorderStyle = BorderStyle.None; lable.Font = new Font("Tahoma", 8, FontStyle.Regular);
+                                    lable.Enabled = false; lable.Text = line; lable.Height = 16;
+                                    Size size = TextRenderer.MeasureText(lable.Text, lable.Font);
+                                    lable.Width = size.Width;
+                                    lable.Location = new Point(varX, varY);
+                                    newPage.Controls.Add(lable);
+                                    varY = varY + 16;
                                 }
                             }
                         }
@@ -524,6 +523,8 @@ namespace OpenWarfare
             switch (keyData)
             {
                 case Keys.Enter:
+                    TextBoxBase box = Control.FromHandle(msg.HWnd) as TextBoxBase;
+                    if (box != null && box.Multiline) break;
                     this.c_btn_search_Click(this, null);
                     return true;
                 case Keys.F3:
@@ -551,6 +552,7 @@ namespace OpenWarfare
 
 
                 c_chk_GamelistView.Items.Clear();
+                c_chk_randomGame.Checked = false;
                 Gametype.Items.Clear();
                 c_chk_GamelistView.Items.AddRange(m_gametypes.Select(t => new ListViewItem (t)).ToArray());
                 Gametype.Items.AddRange(m_gametypes.ToArray());
@@ -568,7 +570,10 @@ namespace OpenWarfare
         {
             try
             {
-                saveTab(c_MainTabControl.TabPages[c_MainTabControl.TabPages.IndexOfKey("openwarfare")]);
+                foreach (TabPage tab in c_MainTabControl.TabPages)
+                {
+                    if (tab.Name == "openwarfare") saveTab(tab);
+                }
 
                 foreach (TabPage tab in m_tab_gameplay.TabPages)
                 {
@@ -594,7 +599,7 @@ namespace OpenWarfare
             }
             catch (Exception eSave)
             {
-                Console.WriteLine(eSave.Message.ToString());
+                MessageBox.Show(eSave.Message);
             }
         }
 
@@ -626,6 +631,11 @@ namespace OpenWarfare
                 Console.WriteLine(eBW_MAPS.Message.ToString());
             }
 
+        }
+
+        private void c_bwMaps_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            selectMapsFromCurrentRotation();
         }
 
         private void updatelblMapcounter(int counter)
@@ -724,7 +734,7 @@ namespace OpenWarfare
                         {
 
                             m_int_pos_RotationString = nline;
-                            this.c_txt_MapRotation.Text += line;
+                            this.c_txt_MapRotation.Text += (this.c_txt_MapRotation.TextLength > 0 ? "\n" : "") + line;
                         }
                         nline++;
                     }
@@ -914,7 +924,10 @@ namespace OpenWarfare
         private void btn_saveAll_Click(object sender, EventArgs e)
         {
 
-            saveTab(c_MainTabControl.TabPages[c_MainTabControl.TabPages.IndexOfKey("openwarfare")]);
+            foreach (TabPage tab in c_MainTabControl.TabPages)
+            {
+                if (tab.Name == "openwarfare") saveTab(tab);
+            }
 
             foreach (TabPage tab in m_tab_gameplay.TabPages)
             {
@@ -974,7 +987,7 @@ namespace OpenWarfare
             }
             catch (Exception esaverot)
             {
-                Console.WriteLine(esaverot.Message.ToString());
+                MessageBox.Show(esaverot.Message);
             }
 
 

@@ -49,7 +49,7 @@ namespace OpenWarfare.Tests
                 Button search = g.Get<Button>("c_btn_search");
                 g.Get<TextBox>("c_txt_search").Text = "claymore";
                 search.PerformClick();
-                search.PerformClick();
+                Assert.True(Game.Enter(g.Get<TextBox>("c_txt_search")));
                 g.Get<TextBox>("c_txt_search").Text = "nowhere";
                 search.PerformClick();
                 Assert.Equal(new[] { "End of search", "Not found" }, g.Dialogs);
@@ -59,15 +59,17 @@ namespace OpenWarfare.Tests
         [Fact]
         public void Save_changes_writes_edited_lines_back_to_their_files()
         {
-            using (Game g = new Game())
+            using (Game g = new Game(before => File.WriteAllText(before.Cfg("motd.cfg"), "set sv_motd \"Hi\"\n")))
             {
                 string[] root = File.ReadAllLines(g.Cfg("ow.cfg"));
                 string[] weapons = File.ReadAllLines(g.Cfg("configs/gameplay/weapons.cfg"));
-                TabPage rootTab = g.Get<TabControl>("c_MainTabControl").TabPages["openwarfare"];
-                line(rootTab, "set sv_hostname").Text = "set sv_hostname \"Edited\"";
+                TabPage[] rootTabs = g.Get<TabControl>("c_MainTabControl").TabPages.Cast<TabPage>().Where(p => p.Name == "openwarfare").ToArray();
+                line(rootTabs.Single(p => p.Text == "ow.cfg"), "set sv_hostname").Text = "set sv_hostname \"Edited\"";
+                line(rootTabs.Single(p => p.Text == "motd.cfg"), "set sv_motd").Text = "set sv_motd \"Bye\"";
                 g.Get<Button>("c_btn_save").PerformClick();
                 root[1] = "set sv_hostname \"Edited\"";
                 Assert.Equal(root, File.ReadAllLines(g.Cfg("ow.cfg")));
+                Assert.Equal(new[] { "set sv_motd \"Bye\"" }, File.ReadAllLines(g.Cfg("motd.cfg")));
 
                 line(subTab(g, "gameplay", "weapons.cfg"), "set scr_enable_rpg").Text = "set scr_enable_rpg \"0\"";
                 g.Menu("c_saveAllTabsToolStripMenuItem").PerformClick();
@@ -78,13 +80,27 @@ namespace OpenWarfare.Tests
         }
 
         [Fact]
+        public void Save_changes_without_a_root_file_still_saves_the_other_files()
+        {
+            using (Game g = new Game(before => File.Delete(before.Cfg("ow.cfg"))))
+            {
+                line(subTab(g, "mover", "movers.cfg"), "set scr_mover_enable").Text = "set scr_mover_enable \"1\"";
+                g.Get<Button>("c_btn_save").PerformClick();
+                Assert.Equal(new[] { "// Map movers", "set scr_mover_enable \"1\"" }, File.ReadAllLines(g.Cfg("configs/mover/movers.cfg")));
+                Assert.Equal(new[] { "Tabs saved" }, g.Dialogs);
+            }
+        }
+
+        [Fact]
         public void Reload_shows_changed_file_without_doubling_tabs()
         {
             using (Game g = new Game())
             {
                 File.AppendAllText(g.Cfg("configs/mover/movers.cfg"), "set scr_mover_speed \"5\"\n");
-                g.Menu("c_reloadToolStripMenuItem").PerformClick();
                 TabControl main = g.Get<TabControl>("c_MainTabControl");
+                System.Drawing.Size size = main.Size;
+                g.Menu("c_reloadToolStripMenuItem").PerformClick();
+                Assert.Equal(size, main.Size);
                 Assert.Equal(7, main.TabPages.Count);
                 Assert.Equal(2, g.Category("gameplay").TabPages.Count);
                 Assert.Equal(2, g.Get<ListView>("c_chk_GamelistView").Items.Count);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,7 +45,8 @@ namespace OpenWarfare.Tests
             m_timer.Interval = 100;
             m_timer.Tick += closeDialogs;
             m_timer.Start();
-            Pump(() => Get<Label>("c_lblTotalMaps").Text == "Total: 3");
+            BackgroundWorker maps = (BackgroundWorker)typeof(MainForm).GetField("c_bwMaps", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            Pump(() => Get<Label>("c_lblTotalMaps").Text == "Total: 3" && !maps.IsBusy);
         }
 
         public string Cfg(string name)
@@ -67,6 +69,13 @@ namespace OpenWarfare.Tests
         {
             ToolStripMenuItem editor = (ToolStripMenuItem)Form.MainMenuStrip.Items["c_EditorToolStripMenuItem"];
             return editor.DropDownItems[name] ?? Form.MainMenuStrip.Items[name];
+        }
+
+        // Passes Enter to a control as the message loop does; true when the window used it up.
+        public static bool Enter(Control control)
+        {
+            Message key = Message.Create(control.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            return control.PreProcessMessage(ref key);
         }
 
         public void Click(TabPage page, string button)

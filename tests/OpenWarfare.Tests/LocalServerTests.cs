@@ -36,6 +36,7 @@ namespace OpenWarfare.Tests
                     string ip = interfaces.Items.Count > 0 ? (string)interfaces.Items[0] : null;
                     if (ip != null) interfaces.SelectedIndex = 0;
 
+                    Assert.False(Game.Enter(g.Get<TextBox>("c_txt_commands")));
                     g.Click(tab, "c_btn_start");
                     g.Pump(() => running("hfs") == 1 && running("iw3mp") == 1);
                     Assert.Equal(ip == null, start.Enabled);

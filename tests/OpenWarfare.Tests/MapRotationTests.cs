@@ -13,6 +13,7 @@ namespace OpenWarfare.Tests
         private static void add(Game g, string[] maps, params string[] gametypes)
         {
             ListBox list = g.Get<ListBox>("c_list_maps");
+            list.ClearSelected();
             foreach (string map in maps) list.SetSelected(list.Items.IndexOf(map), true);
             foreach (ListViewItem item in g.Get<ListView>("c_chk_GamelistView").Items) item.Checked = gametypes.Contains(item.Text);
             g.Click(g.Get<TabPage>("c_tabMaps"), "c_btn_AddMap");
@@ -53,6 +54,17 @@ namespace OpenWarfare.Tests
         }
 
         [Fact]
+        public void Rotation_read_from_several_lines_is_saved_back_unchanged()
+        {
+            string[] lines = { "set sv_mapRotation \"gametype dm map mp_backlot \"", "set sv_mapRotation_1 \"gametype war map mp_crash \"" };
+            using (Game g = new Game(before => File.WriteAllLines(before.Cfg(MapControl), lines)))
+            {
+                g.Click(g.Get<TabPage>("c_tabMaps"), "c_btn_SaveRotation");
+                Assert.Equal(lines, File.ReadAllLines(g.Cfg(MapControl)));
+            }
+        }
+
+        [Fact]
         public void Randomize_gives_each_map_a_checked_gametype_and_keeps_the_maps()
         {
             using (Game g = new Game())
@@ -72,6 +84,9 @@ namespace OpenWarfare.Tests
                     Assert.Equal("map", words[i + 2]);
                 }
                 Assert.Equal(maps, words.Where((w, i) => i % 4 == 3).OrderBy(m => m));
+
+                g.Menu("c_reloadToolStripMenuItem").PerformClick();
+                Assert.DoesNotContain("gametype", generate(g));
             }
         }
 

@@ -25,6 +25,7 @@ namespace OpenWarfare.Tests
                 Assert.Equal(new[] { "mp_backlot", "mp_crash", "mp_strike" },
                     g.Get<ListBox>("c_list_maps").Items.Cast<string>().OrderBy(t => t));
                 Assert.Equal("Total: 3", g.Get<Label>("c_lblTotalMaps").Text);
+                Assert.Equal(new[] { "mp_backlot", "mp_strike" }, g.Get<ListBox>("c_list_maps").SelectedItems.Cast<string>().OrderBy(t => t));
             }
         }
     }

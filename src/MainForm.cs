@@ -362,25 +362,21 @@ namespace OpenWarfare
                                     {
                                         index++;
                                     }
-                                    int valueIndex = line.IndexOf('"', 0);
-                                    if (valueIndex >= 0)
+                                    if (SetGametype && bFirstLine)
                                     {
-                                        if (SetGametype && bFirstLine)
-                                        {
-                                            int lastUnderIndex = line.IndexOf("_");
-                                            int strLen = line.Substring(lastUnderIndex + 1).IndexOf("_");
-                                            string gamename = line.Substring(line.IndexOf("_") + 1, strLen);
-                                            m_gametypes[m_gametypes.Count - 1] = gamename + " - " + m_gametypes[m_gametypes.Count - 1];
-                                        }
-                                        TextBox new_txtb = new TextBox();
-                                        new_txtb.BorderStyle = BorderStyle.None; new_txtb.ReadOnly = false;
-                                        new_txtb.Text = line; new_txtb.Location = new Point(varX, varY);
-                                        Size size = TextRenderer.MeasureText(new_txtb.Text, new_txtb.Font);
-                                        new_txtb.Width = size.Width;
-                                        newPage.Controls.Add(new_txtb);
-                                        varY = varY + 22;
-                                        bFirstLine = false;
+                                        int lastUnderIndex = line.IndexOf("_");
+                                        int strLen = line.Substring(lastUnderIndex + 1).IndexOf("_");
+                                        string gamename = line.Substring(line.IndexOf("_") + 1, strLen);
+                                        m_gametypes[m_gametypes.Count - 1] = gamename + " - " + m_gametypes[m_gametypes.Count - 1];
                                     }
+                                    TextBox new_txtb = new TextBox();
+                                    new_txtb.BorderStyle = BorderStyle.None; new_txtb.ReadOnly = false;
+                                    new_txtb.Text = line; new_txtb.Location = new Point(varX, varY);
+                                    Size size = TextRenderer.MeasureText(new_txtb.Text, new_txtb.Font);
+                                    new_txtb.Width = size.Width;
+                                    newPage.Controls.Add(new_txtb);
+                                    varY = varY + 22;
+                                    bFirstLine = false;
                                 }
                                 else
                                 {

@@ -9,8 +9,8 @@ namespace OpenWarfare
         {
             this.InitializeComponent();
             Assembly assembly = Assembly.GetExecutingAssembly();
-            this.c_lbl_product.Text = ((AssemblyProductAttribute)assembly.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product;
-            this.c_lbl_version.Text = "Version " + assembly.GetName().Version.ToString();
+            this.c_lbl_product.Text = assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+            this.c_lbl_version.Text = "Version " + assembly.GetName().Version;
         }
     }
 }

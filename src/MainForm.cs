@@ -84,7 +84,7 @@ namespace OpenWarfare
             }
             catch (Exception eThread)
             {
-                Console.WriteLine(eThread.Message.ToString());
+                Console.WriteLine(eThread.Message);
             }
             try
             {
@@ -101,7 +101,7 @@ namespace OpenWarfare
             }
             catch (Exception eLOAD)
             {
-                Console.WriteLine(eLOAD.Message.ToString());
+                Console.WriteLine(eLOAD.Message);
             }
             c_MainTabControl.Size = new Size(Size.Width - 20, Size.Height - 80);
         }
@@ -557,7 +557,7 @@ namespace OpenWarfare
             }
             catch (Exception eReload)
             {
-                Console.WriteLine(eReload.Message.ToString());
+                Console.WriteLine(eReload.Message);
             }
 
         }
@@ -624,7 +624,7 @@ namespace OpenWarfare
             }
             catch (Exception eBW_MAPS)
             {
-                Console.WriteLine(eBW_MAPS.Message.ToString());
+                Console.WriteLine(eBW_MAPS.Message);
             }
 
         }
@@ -693,7 +693,7 @@ namespace OpenWarfare
             int index = 1;
             for (int i = 0; i < str_mapname.Count; i++)
             {
-                string cmdAppendtemp = ""; string Gamemode = str_gametype[i].ToString();
+                string cmdAppendtemp = ""; string Gamemode = str_gametype[i];
                 if (string.Empty != Gamemode)
                 {
                     cmdAppendtemp += @"gametype " + Gamemode.Remove(Gamemode.LastIndexOf('-') - 1) + ' ';
@@ -739,7 +739,7 @@ namespace OpenWarfare
             }
             catch (Exception fex)
             {
-                System.Console.WriteLine(fex.Message.ToString());
+                System.Console.WriteLine(fex.Message);
             }
         }
         private void selectMapsFromCurrentRotation()
@@ -789,7 +789,7 @@ namespace OpenWarfare
             string Gamemode;
             if (c_chk_GamelistView.CheckedItems.Count == 1)
             {
-              Gamemode = (string)c_chk_GamelistView.CheckedItems[0].Text;
+              Gamemode = c_chk_GamelistView.CheckedItems[0].Text;
             }
             else
             {

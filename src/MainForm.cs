@@ -380,14 +380,14 @@ namespace OpenWarfare
                                 }
                                 else
                                 {
-                                    RichTextBox lable = new RichTextBox();
-                                    lable.ScrollBars = RichTextBoxScrollBars.None;
-                                    lable.BorderStyle = BorderStyle.None; lable.Font = new Font("Tahoma", 8, FontStyle.Regular);
-                                    lable.Enabled = false; lable.Text = line; lable.Height = 16;
-                                    Size size = TextRenderer.MeasureText(lable.Text, lable.Font);
-                                    lable.Width = size.Width;
-                                    lable.Location = new Point(varX, varY);
-                                    newPage.Controls.Add(lable);
+                                    RichTextBox label = new RichTextBox();
+                                    label.ScrollBars = RichTextBoxScrollBars.None;
+                                    label.BorderStyle = BorderStyle.None; label.Font = new Font("Tahoma", 8, FontStyle.Regular);
+                                    label.Enabled = false; label.Text = line; label.Height = 16;
+                                    Size size = TextRenderer.MeasureText(label.Text, label.Font);
+                                    label.Width = size.Width;
+                                    label.Location = new Point(varX, varY);
+                                    newPage.Controls.Add(label);
                                     varY = varY + 16;
                                 }
                             }
@@ -478,8 +478,8 @@ namespace OpenWarfare
             for (int i = i_controlindex; i < currentTab.Controls.Count; i++)
             {
                 Control control = currentTab.Controls[i];
-                int bounds = control.Text.IndexOf(this.c_txt_search.Text, 0, StringComparison.InvariantCultureIgnoreCase);
-                if (bounds != -1)
+                int pos = control.Text.IndexOf(this.c_txt_search.Text, 0, StringComparison.InvariantCultureIgnoreCase);
+                if (pos != -1)
                 {
                     m_lastControl = control;
                     i_controlindex = i + 1;
